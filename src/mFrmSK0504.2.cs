@@ -4,33 +4,23 @@ using clsBUMON;
 using clsBUNRI;
 using clsCLASS;
 using clsDBNRI;
-using clsKMF;
 using clsMAKER;
 using clsMIXMT;
 using clsREGMF;
 using clsSIIRE;
 using clsSNAME;
-using clsSYOHN;
-using clsSYSTM;
 using clsTANTO;
 using clsTENPO;
 using clsTOKNM;
 using frmMASTER_GET;
-using Frm特別集計;
-using Frm集計合計;
-using Frm集計明細;
-using Frmモニター明細;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using NnsTextBox;
 using SK0504;
 using System.Data;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using cntFkeyPanel;
 using cntHaedPanel;
-using cntFkeyPanel86;
-using cntHaedPanel86;
 
 namespace SK0504
 {
