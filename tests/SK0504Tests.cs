@@ -35,6 +35,7 @@ namespace SK0504.Tests
             thread.Start();
             ready.WaitOne();
             Frm = frm;
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { Frm.Invoke((Action)Application.ExitThread); thread.Join(); };
         }
 
         public static void Run(Action<mFrmSK0504> act)
