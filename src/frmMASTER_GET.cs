@@ -38,7 +38,7 @@ namespace frmMASTER_GET
             if (Visible) subList_Set();
         }
 
-        // 会社のマスタを読み、店舗で絞るマスタは mlngInCond1_From～To の店舗だけにする
+        // 会社のマスタを読み、mblnInCond1_Flag のときは mlngInCond1_From～To の店舗だけにする
         private void subList_Set()
         {
             mblnOutFlag = false;
@@ -63,7 +63,7 @@ namespace frmMASTER_GET
                     strFilter = "MAIN = " + mintInMaster;
                     break;
             }
-            if (dtb.Columns.Contains("TENPO") && (mlngInCond1_From != 0 || mlngInCond1_To != 0))
+            if (mblnInCond1_Flag && dtb.Columns.Contains("TENPO"))
             {
                 strFilter = "TENPO >= " + mlngInCond1_From + " AND TENPO <= " + mlngInCond1_To;
             }

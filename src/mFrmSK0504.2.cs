@@ -87,22 +87,21 @@ namespace SK0504
                     if (ModSK0504_Main.gudt項目Data[3].mintFlag == 1)
                     {
                         // When a store To box is in use, the picker opens only if From and To hold
-                        // the same text, so the narrowing covers a single store. A store range
-                        // leaves intFlag at 0 and nothing opens.
+                        // the same store code, so the narrowing covers a single store. A store
+                        // range or empty store boxes leave intFlag at 0 and nothing opens.
                         if (ModSK0504_Main.gudt項目Data[3].mintToTxtFlag == 1)
                         {
-                            if ((txt店舗From.Text ?? "") == (txt店舗To.Text ?? ""))
+                            if (!string.IsNullOrEmpty(txt店舗From.Text) && (txt店舗From.Text ?? "") == (txt店舗To.Text ?? ""))
                             {
-                                // Conversions.ToLong throws on text that is not numeric, such as
-                                // an empty store box. Store codes must be filled in before the
-                                // Home key reaches this point.
+                                objFrmMs_Get.mblnInCond1_Flag = true;
                                 objFrmMs_Get.mlngInCond1_From = Conversions.ToLong(txt店舗From.Text);
                                 objFrmMs_Get.mlngInCond1_To = Conversions.ToLong(txt店舗To.Text);
                                 intFlag = 1;
                             }
                         }
-                        else
+                        else if (!string.IsNullOrEmpty(txt店舗From.Text))
                         {
+                            objFrmMs_Get.mblnInCond1_Flag = true;
                             objFrmMs_Get.mlngInCond1_From = Conversions.ToLong(txt店舗From.Text);
                             // Without a To box, the single From store is used as both ends of the
                             // range. For example, store 12 gives From = 12 and To = 12.
@@ -132,10 +131,6 @@ namespace SK0504
                     // The sub-master number 7 and the company from the ini are sent on every call,
                     // since the picker object is shared through ModSK0504_Main.
                     objFrmMs_Get.mintInMasterSub = 7;
-                    // mblnInCond1_Flag is forced to false just before the height check. So
-                    // whatever the branches above set, the 500/525 height adjustment below is not
-                    // reached with these settings.
-                    objFrmMs_Get.mblnInCond1_Flag = false;
                     objFrmMs_Get.mintInKaisya = ModSK0504_Main.gintIni会社;
                     // The cancel flag is raised before the modal dialog opens. Handlers that fire
                     // while the picker is up or closing can then tell that this Home operation is

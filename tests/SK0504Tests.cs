@@ -173,8 +173,11 @@ namespace SK0504.Tests
                 Assert.Equal(new[] { "1 本店 1号レジ", "2 本店 2号レジ" }, Ui.Home(frm, frm.txtレジ番号From, Keys.Enter, 1));
                 Assert.Equal("2", frm.txtレジ番号From.Text);
 
-                // a store range opens no picker
+                // a store range, or no store at all, opens no picker
                 frm.txt店舗To.Text = "2";
+                Assert.Null(Ui.Home(frm, frm.txtレジ番号To));
+                frm.txt店舗From.Text = "";
+                frm.txt店舗To.Text = "";
                 Assert.Null(Ui.Home(frm, frm.txtレジ番号To));
                 Assert.Equal("", frm.txtレジ番号To.Text);
 
