@@ -80,18 +80,18 @@ namespace SK0504
             {
                 var objFrmMs_Get = ModSK0504_Main.gFrmMs_Get;
                 // For these master kinds the picker is narrowed by store. That only happens when
-                // item 3 (the store item) is in use. With no store item, intFlag stays 0 and no
-                // picker opens at all.
+                // item 3 (the store item) is in use. With no store item, or an empty store From
+                // box, intFlag stays 0 and no picker opens at all.
                 if (intHome == 4 | intHome == C_商品 | intHome == C_区分 | intHome == 20 | intHome == C_ダミー1)
                 {
-                    if (ModSK0504_Main.gudt項目Data[3].mintFlag == 1)
+                    if (ModSK0504_Main.gudt項目Data[3].mintFlag == 1 && !string.IsNullOrEmpty(txt店舗From.Text))
                     {
                         // When a store To box is in use, the picker opens only if From and To hold
-                        // the same store code, so the narrowing covers a single store. A store
-                        // range or empty store boxes leave intFlag at 0 and nothing opens.
+                        // the same text, so the narrowing covers a single store. A store range
+                        // leaves intFlag at 0 and nothing opens.
                         if (ModSK0504_Main.gudt項目Data[3].mintToTxtFlag == 1)
                         {
-                            if (!string.IsNullOrEmpty(txt店舗From.Text) && (txt店舗From.Text ?? "") == (txt店舗To.Text ?? ""))
+                            if ((txt店舗From.Text ?? "") == (txt店舗To.Text ?? ""))
                             {
                                 objFrmMs_Get.mblnInCond1_Flag = true;
                                 objFrmMs_Get.mlngInCond1_From = Conversions.ToLong(txt店舗From.Text);
@@ -99,7 +99,7 @@ namespace SK0504
                                 intFlag = 1;
                             }
                         }
-                        else if (!string.IsNullOrEmpty(txt店舗From.Text))
+                        else
                         {
                             objFrmMs_Get.mblnInCond1_Flag = true;
                             objFrmMs_Get.mlngInCond1_From = Conversions.ToLong(txt店舗From.Text);
