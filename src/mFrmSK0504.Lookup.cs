@@ -304,10 +304,6 @@ namespace SK0504
                         subFkey_Function();
                     }
                 }
-
-                // Only the local reference is dropped. The shared picker in ModSK0504_Main stays
-                // alive for the next Home press.
-                objFrmMs_Get = null;
             }
         }
 
@@ -326,29 +322,28 @@ namespace SK0504
         {
             // The calendar writes into whichever box mintTag points at. This must match the From
             // tags tested in subHome_Key_Down, or the selection goes nowhere.
-            int num = mintTag;
-            if (num == 1)
+            if (mintTag == 1)
             {
                 // The date text follows the current culture's short date format through
                 // Conversions.ToString.
                 txt日付From.Text = Conversions.ToString(mclMCalenderFrom.SelectionEnd);
             }
-            else if (num == 47)
+            else if (mintTag == 47)
             {
                 // The year-month box keeps only the first 7 characters of the date text. For
                 // example, "2024/05/17" becomes "2024/05". This holds only while the culture
                 // writes a 4-digit year first with a one-character separator.
                 txt年月From.Text = Strings.Mid(Conversions.ToString(mclMCalenderFrom.SelectionEnd), 1, 7);
             }
-            else if (num == 49)
+            else if (mintTag == 49)
             {
                 txt伝票日付From.Text = Conversions.ToString(mclMCalenderFrom.SelectionEnd);
             }
-            else if (num == 51)
+            else if (mintTag == 51)
             {
                 txt入荷日付From.Text = Conversions.ToString(mclMCalenderFrom.SelectionEnd);
             }
-            else if (num == 53)
+            else if (mintTag == 53)
             {
                 txt発注日付From.Text = Conversions.ToString(mclMCalenderFrom.SelectionEnd);
             }
@@ -361,25 +356,24 @@ namespace SK0504
 
         private void mclMCalenderTo_DateSelected(object sender, DateRangeEventArgs e)
         {
-            int num = mintTag;
-            if (num == 2)
+            if (mintTag == 2)
             {
                 txt日付To.Text = Conversions.ToString(mclMCalenderTo.SelectionEnd);
             }
-            else if (num == 48)
+            else if (mintTag == 48)
             {
                 // The To side is cut to 7 characters in the same way as the From year-month box.
                 txt年月To.Text = Strings.Mid(Conversions.ToString(mclMCalenderTo.SelectionEnd), 1, 7);
             }
-            else if (num == 50)
+            else if (mintTag == 50)
             {
                 txt伝票日付To.Text = Conversions.ToString(mclMCalenderTo.SelectionEnd);
             }
-            else if (num == 52)
+            else if (mintTag == 52)
             {
                 txt入荷日付To.Text = Conversions.ToString(mclMCalenderTo.SelectionEnd);
             }
-            else if (num == 54)
+            else if (mintTag == 54)
             {
                 txt発注日付To.Text = Conversions.ToString(mclMCalenderTo.SelectionEnd);
             }
@@ -518,7 +512,6 @@ namespace SK0504
             // primary key and the master class fills the table for the ini company. Keys must be
             // unique, and the columns are added without a check, so each loader runs once per
             // table.
-            string strMsg = "";
             var ary = new DataColumn[1];
             ary[0] = ModSK0504_Main.gdtbTenpo.Columns.Add("CD", typeof(int));
             ModSK0504_Main.gdtbTenpo.PrimaryKey = ary;
@@ -527,7 +520,6 @@ namespace SK0504
             var objTenpo = ModSK0504_Main.gobjTenpo;
             objTenpo.mintKAISYA = ModSK0504_Main.gintIni会社;
             objTenpo.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbTenpo);
-            objTenpo = null;
         }
 
         // *************************************************************************************
@@ -544,7 +536,6 @@ namespace SK0504
 
         private void subGetDbnriNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[1];
             ary[0] = ModSK0504_Main.gdtbDbnri.Columns.Add("CD", typeof(int));
             ModSK0504_Main.gdtbDbnri.PrimaryKey = ary;
@@ -553,7 +544,6 @@ namespace SK0504
             var objDbnri = ModSK0504_Main.gobjDbnri;
             objDbnri.mintKAISYA = ModSK0504_Main.gintIni会社;
             objDbnri.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbDbnri);
-            objDbnri = null;
         }
 
         // *************************************************************************************
@@ -570,7 +560,6 @@ namespace SK0504
 
         private void subGetBunriNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[1];
             ary[0] = ModSK0504_Main.gdtbBunri.Columns.Add("CD", typeof(int));
             ModSK0504_Main.gdtbBunri.PrimaryKey = ary;
@@ -579,7 +568,6 @@ namespace SK0504
             var objBunri = ModSK0504_Main.gobjBunri;
             objBunri.mintKAISYA = ModSK0504_Main.gintIni会社;
             objBunri.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbBunri);
-            objBunri = null;
         }
 
         // *************************************************************************************
@@ -596,7 +584,6 @@ namespace SK0504
 
         private void subGetBumonNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[1];
             ary[0] = ModSK0504_Main.gdtbBumon.Columns.Add("CD", typeof(int));
             ModSK0504_Main.gdtbBumon.PrimaryKey = ary;
@@ -605,7 +592,6 @@ namespace SK0504
             var objBumon = ModSK0504_Main.gobjBumon;
             objBumon.mintKaisya = ModSK0504_Main.gintIni会社;
             objBumon.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbBumon);
-            objBumon = null;
         }
 
         // *************************************************************************************
@@ -622,7 +608,6 @@ namespace SK0504
 
         private void subGetSiireNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[1];
             ary[0] = ModSK0504_Main.gdtbSiire.Columns.Add("CD", typeof(int));
             ModSK0504_Main.gdtbSiire.PrimaryKey = ary;
@@ -631,7 +616,6 @@ namespace SK0504
             var objSiire = ModSK0504_Main.gobjSiire;
             objSiire.mintKAISYA = ModSK0504_Main.gintIni会社;
             objSiire.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbSiire);
-            objSiire = null;
         }
 
         // *************************************************************************************
@@ -648,7 +632,6 @@ namespace SK0504
 
         private void subGetMakerNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[1];
             ary[0] = ModSK0504_Main.gdtbMaker.Columns.Add("CD", typeof(int));
             ModSK0504_Main.gdtbMaker.PrimaryKey = ary;
@@ -657,7 +640,6 @@ namespace SK0504
             var objMaker = ModSK0504_Main.gobjMaker;
             objMaker.mintKaisya = ModSK0504_Main.gintIni会社;
             objMaker.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbMaker);
-            objMaker = null;
         }
 
         // *************************************************************************************
@@ -674,7 +656,6 @@ namespace SK0504
 
         private void subGetClassNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[1];
             ary[0] = ModSK0504_Main.gdtbClass.Columns.Add("CD", typeof(int));
             ModSK0504_Main.gdtbClass.PrimaryKey = ary;
@@ -683,7 +664,6 @@ namespace SK0504
             var objClass = ModSK0504_Main.gobjClass;
             objClass.mintKaisya = ModSK0504_Main.gintIni会社;
             objClass.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbClass);
-            objClass = null;
         }
 
         // *************************************************************************************
@@ -700,7 +680,6 @@ namespace SK0504
 
         private void subGetTantoNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[1];
             // Staff codes use a long key, unlike the int codes of the other name tables.
             ary[0] = ModSK0504_Main.gdtbTanto.Columns.Add("CD", typeof(long));
@@ -710,7 +689,6 @@ namespace SK0504
             var objTanto = ModSK0504_Main.gobjTanto;
             objTanto.mintKAISYA = ModSK0504_Main.gintIni会社;
             objTanto.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbTanto);
-            objTanto = null;
         }
 
         // *************************************************************************************
@@ -727,7 +705,6 @@ namespace SK0504
 
         private void subGetRegmfNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[2];
             // Register names are keyed by store and code together, so the same register number may
             // appear in different stores.
@@ -742,7 +719,6 @@ namespace SK0504
             // given in place of a single store.
             objRegmf.mintTenpo = 0;
             objRegmf.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbRegmf);
-            objRegmf = null;
         }
 
         // *************************************************************************************
@@ -759,7 +735,6 @@ namespace SK0504
 
         private void subGetSnameNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[2];
             // General names use a two-part key, MAIN (int) and SUB (long). Lookups must supply
             // both.
@@ -771,7 +746,6 @@ namespace SK0504
             var objSname = ModSK0504_Main.gobjSname;
             objSname.mintKaisya = ModSK0504_Main.gintIni会社;
             objSname.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbSname);
-            objSname = null;
         }
 
         // *************************************************************************************
@@ -788,7 +762,6 @@ namespace SK0504
 
         private void subGetToknmNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[2];
             // Special-total names are keyed by store and code, so one code can carry a different
             // name per store.
@@ -800,7 +773,6 @@ namespace SK0504
             var objToknm = ModSK0504_Main.gobjToknm;
             objToknm.mintKaisya = ModSK0504_Main.gintIni会社;
             objToknm.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbToknm);
-            objToknm = null;
         }
 
         // *************************************************************************************
@@ -817,7 +789,6 @@ namespace SK0504
 
         private void subGetBainmNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[2];
             // Sales-floor names also use a store-and-code key.
             ary[0] = ModSK0504_Main.gdtbBainm.Columns.Add("TENPO", typeof(int));
@@ -828,7 +799,6 @@ namespace SK0504
             var objBainm = ModSK0504_Main.gobjBainm;
             objBainm.mintKaisya = ModSK0504_Main.gintIni会社;
             objBainm.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbBainm);
-            objBainm = null;
         }
 
         // *************************************************************************************
@@ -845,7 +815,6 @@ namespace SK0504
 
         private void subGetMixmtNM()
         {
-            string strMsg = "";
             var ary = new DataColumn[2];
             // Mix-menu names use the same store-and-code key as the other per-store tables.
             ary[0] = ModSK0504_Main.gdtbMixmt.Columns.Add("TENPO", typeof(int));
@@ -856,7 +825,6 @@ namespace SK0504
             var objMixmt = ModSK0504_Main.gobjMixmt;
             objMixmt.mintKAISYA = ModSK0504_Main.gintIni会社;
             objMixmt.fncSQL_DataTable_Index_Get(ref ModSK0504_Main.gdtbMixmt);
-            objMixmt = null;
         }
     }
 }
