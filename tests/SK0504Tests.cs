@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Npgsql;
-using SK0504;
 using Xunit;
 
 namespace SK0504.Tests
